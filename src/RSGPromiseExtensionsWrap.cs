@@ -1,0 +1,54 @@
+using System;
+using RSG;
+using UnityEngine;
+using XLua;
+
+namespace XLua.CSObjectWrap
+{
+    public class RSGPromiseExtensionsWrap
+	{
+		public static void __Register(RealStatePtr L)
+		{
+			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+			System.Type type = typeof(RSG.PromiseExtensions);
+			Utils.BeginObjectRegister(type, L, translator, 0, 0, 0, 0);
+			
+			
+			
+			
+			Utils.EndObjectRegister(type, L, translator, null, null,
+			    null, null, null);
+
+		    Utils.BeginClassRegister(type, L, __CreateInstance, 1, 0, 0);
+			
+			
+            
+			
+			Utils.EndClassRegister(type, L, translator);
+        }
+		
+		
+		[MonoPInvokeCallbackAttribute(typeof(LuaDLL.lua_CSFunction))]
+        static int __CreateInstance(RealStatePtr L)
+        {
+            
+			// Extension classes cannot be instantiated, so a constructor call from Lua always
+			// raises an error.
+			return LuaAPI.luaL_error(L, "RSG.PromiseExtensions does not have a constructor!");
+		    
+        }
+        
+		
+        
+		
+        
+        
+        
+        
+        
+		
+		
+		
+		
+    }
+}
