@@ -1,0 +1,6 @@
+namespace AssetBundleBrowser.AssetBundlePacker
+{
+    public class GameDownloader
+    {
+    }
+}
