@@ -8,6 +8,7 @@ namespace LuaBindings.Tests
         private static int RunFile(string chunk, TextWriter error)
         {
             string path = Path.GetTempFileName();
+            TextWriter original = System.Console.Error;
             try
             {
                 File.WriteAllText(path, chunk);
@@ -16,6 +17,7 @@ namespace LuaBindings.Tests
             }
             finally
             {
+                System.Console.SetError(original);
                 File.Delete(path);
             }
         }
