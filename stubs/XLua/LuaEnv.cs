@@ -80,16 +80,9 @@ return tostring, namespace, index, wrap";
         public object[] DoString(string chunk, string chunkName = "chunk")
         {
             int oldTop = state.GetTop();
-            if (state.LoadString(chunk, chunkName) != LuaStatus.OK)
-            {
-                string message = state.ToString(-1, false);
-                state.SetTop(oldTop);
-                throw new LuaException(message);
-            }
             state.RawGetInteger(LuaRegistry.Index, errorFuncRef);
-            state.Insert(-2);
-            int errFunc = state.GetTop() - 1;
-            if (state.PCall(0, -1, errFunc) != LuaStatus.OK)
+            int errFunc = oldTop + 1;
+            if (state.LoadString(chunk, chunkName) != LuaStatus.OK || state.PCall(0, -1, errFunc) != LuaStatus.OK)
             {
                 string message = state.ToString(-1, false);
                 state.SetTop(oldTop);
