@@ -20,18 +20,18 @@ namespace XLua.CSObjectWrap
 			// one is added or removed.
 			Utils.BeginObjectRegister(type, L, translator, 0, 12, 3, 0);
 			
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Reject", _m_Reject);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Resolve", _m_Resolve);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "ReportProgress", _m_ReportProgress);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Done", _m_Done);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "WithName", _m_WithName);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Catch", _m_Catch);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Then", _m_Then);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "ThenAll", _m_ThenAll);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "ThenRace", _m_ThenRace);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Finally", _m_Finally);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "ContinueWith", _m_ContinueWith);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Progress", _m_Progress);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Reject", _m_Reject);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Resolve", _m_Resolve);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "ReportProgress", _m_ReportProgress);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Done", _m_Done);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "WithName", _m_WithName);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Catch", _m_Catch);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Then", _m_Then);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "ThenAll", _m_ThenAll);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "ThenRace", _m_ThenRace);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Finally", _m_Finally);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "ContinueWith", _m_ContinueWith);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Progress", _m_Progress);
 			
 			
 			Utils.RegisterFunc(L, Utils.GETTER_IDX, "Id", _g_get_Id);

@@ -14,11 +14,11 @@ namespace XLua.CSObjectWrap
         {
 			ObjectTranslator translator = (ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator);
             System.Type type = typeof(TransformChangedHandler);
-			// Counts declare one object meta function (the event accessor) and nothing else; they
+			// Counts declare one object method (the event accessor) and nothing else; they
 			// must match the RegisterFunc calls below.
 			Utils.BeginObjectRegister(type, L, translator, 0, 1, 0, 0);
 			
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "TransformChanged", _e_TransformChanged);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "TransformChanged", _e_TransformChanged);
 			Utils.EndObjectRegister(type, L, translator, null, null,
 			    null, null, null);
 

@@ -23,13 +23,12 @@ end
 local function wrap(f)
     return function(...) return check(f(...)) end
 end
-local function index(methods, getters, meta)
+local function index(methods, getters)
     return function(obj, key)
         local method = rawget(methods, key)
         if method ~= nil then return method end
         local getter = rawget(getters, key)
         if getter ~= nil then return getter(obj) end
-        return rawget(meta, key)
     end
 end
 local function namespace(import, prefix)

@@ -30,8 +30,8 @@ namespace XLua
         }
 
         /// <summary>
-        /// Makes the metatable look a key up in the methods, then the getters, then itself, and
-        /// keeps it as type's. Every wrap passes null for the five trailing arguments.
+        /// Makes the metatable look a key up in the methods, then the getters, and keeps it as
+        /// type's. Every wrap passes null for the five trailing arguments.
         /// </summary>
         public static void EndObjectRegister(Type type, IntPtr L, ObjectTranslator translator, params object[] unused)
         {
@@ -40,8 +40,7 @@ namespace XLua
             state.GetField(LuaRegistry.Index, LuaEnv.IndexKey);
             state.PushCopy(-5);
             state.PushCopy(-5);
-            state.PushCopy(-8);
-            state.PCall(3, 1, 0);
+            state.PCall(2, 1, 0);
             state.RawSet(-6);
             state.PushCopy(-4);
             ObjectTranslator.SetObjectMetamethods(L);
