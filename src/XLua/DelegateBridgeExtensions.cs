@@ -224,7 +224,7 @@ namespace XLua
             var translator = luaEnv.translator;
 
             var ext = translator as ObjectTranslatorExtensions;
-            if (ext != null) ext.PushUnityEngineVector3(L, p0);
+            if (ext != null) ext.PushUnityEngineVector3(L, p0); else translator.Push(L, (object)p0);
 
             PCall(L, 1, 0, errFunc);
             LuaAPI.lua_settop(L, errFunc - 1);
@@ -271,7 +271,7 @@ namespace XLua
             var translator = luaEnv.translator;
 
             var ext = translator as ObjectTranslatorExtensions;
-            if (ext != null) ext.PushUnityEngineColor(L, p0);
+            if (ext != null) ext.PushUnityEngineColor(L, p0); else translator.Push(L, (object)p0);
 
             PCall(L, 1, 1, errFunc);
             var result = (RSG.IPromise)translator.GetObject(L, errFunc + 1, typeof(RSG.IPromise));
@@ -362,7 +362,7 @@ namespace XLua
             var translator = luaEnv.translator;
 
             var ext = translator as ObjectTranslatorExtensions;
-            if (ext != null) ext.PushUnityEngineVector2(L, p0);
+            if (ext != null) ext.PushUnityEngineVector2(L, p0); else translator.Push(L, (object)p0);
 
             PCall(L, 1, 0, errFunc);
             LuaAPI.lua_settop(L, errFunc - 1);
@@ -433,7 +433,7 @@ namespace XLua
             var translator = luaEnv.translator;
 
             var ext = translator as ObjectTranslatorExtensions;
-            if (ext != null) ext.PushUnityEngineColor(L, p0);
+            if (ext != null) ext.PushUnityEngineColor(L, p0); else translator.Push(L, (object)p0);
 
             PCall(L, 1, 0, errFunc);
             LuaAPI.lua_settop(L, errFunc - 1);

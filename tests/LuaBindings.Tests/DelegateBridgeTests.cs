@@ -28,6 +28,7 @@ namespace LuaBindings.Tests
         private void AssertCallsThroughGeneratedMethod<T>(object ret, params object[] args) where T : class
         {
             env.Global.Set("ret", ret);
+            env.DoString("got = nil");
             Delegate function = (Delegate)(object)env.Global.Get<T>("f");
             Assert.StartsWith("__Gen_Delegate_Imp", function.Method.Name);
             Assert.Equal(ret, function.DynamicInvoke(args));
@@ -88,6 +89,11 @@ namespace LuaBindings.Tests
             AssertCallsThroughGeneratedMethod<DOGetter<Color>>(color);
             env.DoString("function g() return {x = 1, y = 2, z = 3} end");
             Assert.Equal(vector3, env.Global.Get<DOGetter<Vector3>>("g")());
+            env.translator = new ObjectTranslator(env, env.rawL);
+            AssertCallsThroughGeneratedMethod<DOSetter<Vector3>>(null, vector3);
+            AssertCallsThroughGeneratedMethod<Func<Color, RSG.IPromise>>(null, color);
+            AssertCallsThroughGeneratedMethod<DOSetter<Vector2>>(null, vector2);
+            AssertCallsThroughGeneratedMethod<DOSetter<Color>>(null, color);
         }
 
         [Fact]
