@@ -53,7 +53,7 @@ namespace XLua.CSObjectWrap
                     System.Action<System.Action<UnityEngine.Object>, System.Action<System.Exception>> _action = translator.GetDelegate<System.Action<System.Action<UnityEngine.Object>, System.Action<System.Exception>>>(L, 2);
                     
                         var gen_ret = new RSG.PromiseUnity(_action);
-                        if (translator != null) { translator.Push(L, gen_ret); } else { translator.Push(L, gen_ret); }
+                        translator.Push(L, gen_ret);
                     
                     return 1;
                 }
@@ -91,7 +91,7 @@ namespace XLua.CSObjectWrap
                 System.Action<UnityEngine.Texture2D> _onSuccess = translator.GetDelegate<System.Action<UnityEngine.Texture2D>>(L, 2);
                 
                     var gen_ret = RSG.PromiseExtensions.ToTexture2D(gen_to_be_invoked, _onSuccess);
-                    if (translator != null) { translator.Push(L, gen_ret); } else { translator.Push(L, gen_ret); }
+                    translator.Push(L, gen_ret);
                     
                 
             
@@ -117,7 +117,7 @@ namespace XLua.CSObjectWrap
                 System.Action<UnityEngine.GameObject> _onSuccess = translator.GetDelegate<System.Action<UnityEngine.GameObject>>(L, 2);
                 
                     var gen_ret = RSG.PromiseExtensions.ToGameObject(gen_to_be_invoked, _onSuccess);
-                    if (translator != null) { translator.Push(L, gen_ret); } else { translator.Push(L, gen_ret); }
+                    translator.Push(L, gen_ret);
                     
                 
             
@@ -148,7 +148,7 @@ namespace XLua.CSObjectWrap
                     UnityEngine.Transform _parentTo = (UnityEngine.Transform)translator.GetObject(L, 3, typeof(UnityEngine.Transform));
                     
                         var gen_ret = RSG.PromiseExtensions.ToGameObjectInstantiate(gen_to_be_invoked, _onSuccess, _parentTo);
-                        if (translator != null) { translator.Push(L, gen_ret); } else { translator.Push(L, gen_ret); }
+                        translator.Push(L, gen_ret);
                         
                     
                     
@@ -159,7 +159,7 @@ namespace XLua.CSObjectWrap
                     System.Action<UnityEngine.GameObject> _onSuccess = translator.GetDelegate<System.Action<UnityEngine.GameObject>>(L, 2);
                     
                         var gen_ret = RSG.PromiseExtensions.ToGameObjectInstantiate(gen_to_be_invoked, _onSuccess);
-                        if (translator != null) { translator.Push(L, gen_ret); } else { translator.Push(L, gen_ret); }
+                        translator.Push(L, gen_ret);
                         
                     
                     
@@ -191,7 +191,7 @@ namespace XLua.CSObjectWrap
                 System.Action<UnityEngine.Transform> _onSuccess = translator.GetDelegate<System.Action<UnityEngine.Transform>>(L, 2);
                 
                     var gen_ret = RSG.PromiseExtensions.ToTransform(gen_to_be_invoked, _onSuccess);
-                    if (translator != null) { translator.Push(L, gen_ret); } else { translator.Push(L, gen_ret); }
+                    translator.Push(L, gen_ret);
                     
                 
             
@@ -217,7 +217,7 @@ namespace XLua.CSObjectWrap
                 System.Action<LuaBehaviour> _onSuccess = translator.GetDelegate<System.Action<LuaBehaviour>>(L, 2);
                 
                     var gen_ret = RSG.PromiseExtensions.ToLuaBehaviour(gen_to_be_invoked, _onSuccess);
-                    if (translator != null) { translator.Push(L, gen_ret); } else { translator.Push(L, gen_ret); }
+                    translator.Push(L, gen_ret);
                     
                 
             

@@ -64,7 +64,7 @@ namespace XLua.CSObjectWrap
                 if(LuaAPI.lua_gettop(L) == 1)
                 {
                     RSG.Promise<UnityEngine.AssetBundle> gen_ret = new RSG.Promise<UnityEngine.AssetBundle>();
-					if(translator != null) { translator.Push(L, gen_ret); } else { translator.Push(L, gen_ret); }
+					translator.Push(L, gen_ret);
                     return 1;
                 }
                 
@@ -72,7 +72,7 @@ namespace XLua.CSObjectWrap
                 {
                     System.Action<System.Action<UnityEngine.AssetBundle>, System.Action<System.Exception>> _resolver = translator.GetDelegate<System.Action<System.Action<UnityEngine.AssetBundle>, System.Action<System.Exception>>>(L, 2);
                     RSG.Promise<UnityEngine.AssetBundle> gen_ret = new RSG.Promise<UnityEngine.AssetBundle>(_resolver);
-					if(translator != null) { translator.Push(L, gen_ret); } else { translator.Push(L, gen_ret); }
+					translator.Push(L, gen_ret);
                     return 1;
                 }
                 
@@ -234,7 +234,7 @@ namespace XLua.CSObjectWrap
                     RSG.IPromise<UnityEngine.AssetBundle> gen_ret = gen_to_be_invoked.WithName( _name );
                     // PushAny is used because the result is typed as the interface. Lua receives
                     // the object in its runtime type.
-                    if(translator != null) { translator.PushAny(L, gen_ret); } else { translator.PushAny(L, gen_ret); }
+                    translator.PushAny(L, gen_ret);
                     
                 
                 
@@ -267,7 +267,7 @@ namespace XLua.CSObjectWrap
                     System.Action<System.Exception> _onRejected = translator.GetDelegate<System.Action<System.Exception>>(L, 2);
                     
                         RSG.IPromise gen_ret = gen_to_be_invoked.Catch( _onRejected );
-                        if(translator != null) { translator.PushAny(L, gen_ret); } else { translator.PushAny(L, gen_ret); }
+                        translator.PushAny(L, gen_ret);
                         
                     
                     
@@ -281,7 +281,7 @@ namespace XLua.CSObjectWrap
                     System.Func<System.Exception, UnityEngine.AssetBundle> _onRejected = translator.GetDelegate<System.Func<System.Exception, UnityEngine.AssetBundle>>(L, 2);
                     
                         RSG.IPromise<UnityEngine.AssetBundle> gen_ret = gen_to_be_invoked.Catch( _onRejected );
-                        if(translator != null) { translator.PushAny(L, gen_ret); } else { translator.PushAny(L, gen_ret); }
+                        translator.PushAny(L, gen_ret);
                         
                     
                     
@@ -314,7 +314,7 @@ namespace XLua.CSObjectWrap
                     System.Func<UnityEngine.AssetBundle, RSG.IPromise> _onResolved = translator.GetDelegate<System.Func<UnityEngine.AssetBundle, RSG.IPromise>>(L, 2);
                     
                         RSG.IPromise gen_ret = gen_to_be_invoked.Then( _onResolved );
-                        if(translator != null) { translator.PushAny(L, gen_ret); } else { translator.PushAny(L, gen_ret); }
+                        translator.PushAny(L, gen_ret);
                         
                     
                     
@@ -326,7 +326,7 @@ namespace XLua.CSObjectWrap
                     System.Action<UnityEngine.AssetBundle> _onResolved = translator.GetDelegate<System.Action<UnityEngine.AssetBundle>>(L, 2);
                     
                         RSG.IPromise gen_ret = gen_to_be_invoked.Then( _onResolved );
-                        if(translator != null) { translator.PushAny(L, gen_ret); } else { translator.PushAny(L, gen_ret); }
+                        translator.PushAny(L, gen_ret);
                         
                     
                     
@@ -341,7 +341,7 @@ namespace XLua.CSObjectWrap
                     System.Action<System.Exception> _onRejected = translator.GetDelegate<System.Action<System.Exception>>(L, 3);
                     
                         RSG.IPromise gen_ret = gen_to_be_invoked.Then( _onResolved, _onRejected );
-                        if(translator != null) { translator.PushAny(L, gen_ret); } else { translator.PushAny(L, gen_ret); }
+                        translator.PushAny(L, gen_ret);
                         
                     
                     
@@ -354,7 +354,7 @@ namespace XLua.CSObjectWrap
                     System.Action<System.Exception> _onRejected = translator.GetDelegate<System.Action<System.Exception>>(L, 3);
                     
                         RSG.IPromise gen_ret = gen_to_be_invoked.Then( _onResolved, _onRejected );
-                        if(translator != null) { translator.PushAny(L, gen_ret); } else { translator.PushAny(L, gen_ret); }
+                        translator.PushAny(L, gen_ret);
                         
                     
                     
@@ -369,7 +369,7 @@ namespace XLua.CSObjectWrap
                     System.Action<float> _onProgress = translator.GetDelegate<System.Action<float>>(L, 4);
                     
                         RSG.IPromise gen_ret = gen_to_be_invoked.Then( _onResolved, _onRejected, _onProgress );
-                        if(translator != null) { translator.PushAny(L, gen_ret); } else { translator.PushAny(L, gen_ret); }
+                        translator.PushAny(L, gen_ret);
                         
                     
                     
@@ -383,7 +383,7 @@ namespace XLua.CSObjectWrap
                     System.Action<float> _onProgress = translator.GetDelegate<System.Action<float>>(L, 4);
                     
                         RSG.IPromise gen_ret = gen_to_be_invoked.Then( _onResolved, _onRejected, _onProgress );
-                        if(translator != null) { translator.PushAny(L, gen_ret); } else { translator.PushAny(L, gen_ret); }
+                        translator.PushAny(L, gen_ret);
                         
                     
                     
@@ -412,7 +412,7 @@ namespace XLua.CSObjectWrap
                 System.Func<UnityEngine.AssetBundle, System.Collections.Generic.IEnumerable<RSG.IPromise>> _chain = translator.GetDelegate<System.Func<UnityEngine.AssetBundle, System.Collections.Generic.IEnumerable<RSG.IPromise>>>(L, 2);
                 
                     RSG.IPromise gen_ret = gen_to_be_invoked.ThenAll( _chain );
-                    if(translator != null) { translator.PushAny(L, gen_ret); } else { translator.PushAny(L, gen_ret); }
+                    translator.PushAny(L, gen_ret);
                     
                 
                 
@@ -447,7 +447,7 @@ namespace XLua.CSObjectWrap
                     
                         // The combined promise resolves with the bundles of every input promise.
                         RSG.IPromise<System.Collections.Generic.IEnumerable<UnityEngine.AssetBundle>> gen_ret = RSG.Promise<UnityEngine.AssetBundle>.All( _promises );
-                        if(translator != null) { translator.PushAny(L, gen_ret); } else { translator.PushAny(L, gen_ret); }
+                        translator.PushAny(L, gen_ret);
                         
                     
                     
@@ -462,7 +462,7 @@ namespace XLua.CSObjectWrap
                     System.Collections.Generic.IEnumerable<RSG.IPromise<UnityEngine.AssetBundle>> _promises = (System.Collections.Generic.IEnumerable<RSG.IPromise<UnityEngine.AssetBundle>>)translator.GetObject(L, 1, typeof(System.Collections.Generic.IEnumerable<RSG.IPromise<UnityEngine.AssetBundle>>));
                     
                         RSG.IPromise<System.Collections.Generic.IEnumerable<UnityEngine.AssetBundle>> gen_ret = RSG.Promise<UnityEngine.AssetBundle>.All( _promises );
-                        if(translator != null) { translator.PushAny(L, gen_ret); } else { translator.PushAny(L, gen_ret); }
+                        translator.PushAny(L, gen_ret);
                         
                     
                     
@@ -490,7 +490,7 @@ namespace XLua.CSObjectWrap
                 System.Func<UnityEngine.AssetBundle, System.Collections.Generic.IEnumerable<RSG.IPromise>> _chain = translator.GetDelegate<System.Func<UnityEngine.AssetBundle, System.Collections.Generic.IEnumerable<RSG.IPromise>>>(L, 2);
                 
                     RSG.IPromise gen_ret = gen_to_be_invoked.ThenRace( _chain );
-                    if(translator != null) { translator.PushAny(L, gen_ret); } else { translator.PushAny(L, gen_ret); }
+                    translator.PushAny(L, gen_ret);
                     
                 
                 
@@ -522,7 +522,7 @@ namespace XLua.CSObjectWrap
                     
                         // Race settles with whichever input promise settles first.
                         RSG.IPromise<UnityEngine.AssetBundle> gen_ret = RSG.Promise<UnityEngine.AssetBundle>.Race( gen_params );
-                        if(translator != null) { translator.PushAny(L, gen_ret); } else { translator.PushAny(L, gen_ret); }
+                        translator.PushAny(L, gen_ret);
                         
                     
                     
@@ -536,7 +536,7 @@ namespace XLua.CSObjectWrap
                     System.Collections.Generic.IEnumerable<RSG.IPromise<UnityEngine.AssetBundle>> _promises = (System.Collections.Generic.IEnumerable<RSG.IPromise<UnityEngine.AssetBundle>>)translator.GetObject(L, 1, typeof(System.Collections.Generic.IEnumerable<RSG.IPromise<UnityEngine.AssetBundle>>));
                     
                         RSG.IPromise<UnityEngine.AssetBundle> gen_ret = RSG.Promise<UnityEngine.AssetBundle>.Race( _promises );
-                        if(translator != null) { translator.PushAny(L, gen_ret); } else { translator.PushAny(L, gen_ret); }
+                        translator.PushAny(L, gen_ret);
                         
                     
                     
@@ -566,7 +566,7 @@ namespace XLua.CSObjectWrap
                     // The result is already resolved, so handlers attached to it from Lua run with
                     // this value.
                     RSG.IPromise<UnityEngine.AssetBundle> gen_ret = RSG.Promise<UnityEngine.AssetBundle>.Resolved( _value );
-                    if(translator != null) { translator.PushAny(L, gen_ret); } else { translator.PushAny(L, gen_ret); }
+                    translator.PushAny(L, gen_ret);
                     
                 
                 
@@ -594,7 +594,7 @@ namespace XLua.CSObjectWrap
                 System.Exception _reason = (System.Exception)translator.GetObject(L, 1, typeof(System.Exception));
                 
                     RSG.IPromise<UnityEngine.AssetBundle> gen_ret = RSG.Promise<UnityEngine.AssetBundle>.Rejected( _reason );
-                    if(translator != null) { translator.PushAny(L, gen_ret); } else { translator.PushAny(L, gen_ret); }
+                    translator.PushAny(L, gen_ret);
                     
                 
                 
@@ -624,7 +624,7 @@ namespace XLua.CSObjectWrap
                 System.Action _onComplete = translator.GetDelegate<System.Action>(L, 2);
                 
                     RSG.IPromise<UnityEngine.AssetBundle> gen_ret = gen_to_be_invoked.Finally( _onComplete );
-                    if(translator != null) { translator.PushAny(L, gen_ret); } else { translator.PushAny(L, gen_ret); }
+                    translator.PushAny(L, gen_ret);
                     
                 
                 
@@ -654,7 +654,7 @@ namespace XLua.CSObjectWrap
                 System.Func<RSG.IPromise> _onComplete = translator.GetDelegate<System.Func<RSG.IPromise>>(L, 2);
                 
                     RSG.IPromise gen_ret = gen_to_be_invoked.ContinueWith( _onComplete );
-                    if(translator != null) { translator.PushAny(L, gen_ret); } else { translator.PushAny(L, gen_ret); }
+                    translator.PushAny(L, gen_ret);
                     
                 
                 
@@ -684,7 +684,7 @@ namespace XLua.CSObjectWrap
                 System.Action<float> _onProgress = translator.GetDelegate<System.Action<float>>(L, 2);
                 
                     RSG.IPromise<UnityEngine.AssetBundle> gen_ret = gen_to_be_invoked.Progress( _onProgress );
-                    if(translator != null) { translator.PushAny(L, gen_ret); } else { translator.PushAny(L, gen_ret); }
+                    translator.PushAny(L, gen_ret);
                     
                 
                 
@@ -745,7 +745,7 @@ namespace XLua.CSObjectWrap
                 {
                     // CurState is an enum value and is pushed through the translator, so Lua sees
                     // it in the form the translator gives that enum type.
-                    if(translator != null) { translator.Push(L, gen_to_be_invoked.CurState); } else { translator.Push(L, gen_to_be_invoked.CurState); }
+                    translator.Push(L, gen_to_be_invoked.CurState);
                 } 
             } catch(System.Exception gen_e) {
                 return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
