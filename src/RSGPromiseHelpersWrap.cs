@@ -11,7 +11,7 @@ namespace XLua.CSObjectWrap
 	{
 		public static void __Register(RealStatePtr L)
 		{
-			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
 			System.Type type = typeof(RSG.PromiseHelpers);
 			Utils.BeginObjectRegister(type, L, translator, 0, 0, 0, 0);
 			

@@ -14,7 +14,7 @@ namespace XLua.CSObjectWrap
 		{
 			// The translator is looked up from the Lua state on every call, so each Lua state gets
 			// its own object mapping.
-			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
 			System.Type type = typeof(RSG.Promise<UnityEngine.AssetBundle>);
 			// The 12 and 3 match the method and getter registrations below. Keep them in step when
 			// one is added or removed.
@@ -60,7 +60,7 @@ namespace XLua.CSObjectWrap
         {
             
             try {
-                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 if(LuaAPI.lua_gettop(L) == 1)
                 {
                     RSG.Promise<UnityEngine.AssetBundle> gen_ret = new RSG.Promise<UnityEngine.AssetBundle>();
@@ -100,7 +100,7 @@ namespace XLua.CSObjectWrap
         {
 		    try {
             
-			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             
                 RSG.Promise<UnityEngine.AssetBundle> gen_to_be_invoked = (RSG.Promise<UnityEngine.AssetBundle>)translator.FastGetCSObj(L, 1);
             
@@ -122,7 +122,7 @@ namespace XLua.CSObjectWrap
         {
 		    try {
             
-			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             
                 RSG.Promise<UnityEngine.AssetBundle> gen_to_be_invoked = (RSG.Promise<UnityEngine.AssetBundle>)translator.FastGetCSObj(L, 1);
             
@@ -143,7 +143,7 @@ namespace XLua.CSObjectWrap
         {
 		    try {
             
-			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             
                 RSG.Promise<UnityEngine.AssetBundle> gen_to_be_invoked = (RSG.Promise<UnityEngine.AssetBundle>)translator.FastGetCSObj(L, 1);
             
@@ -166,7 +166,7 @@ namespace XLua.CSObjectWrap
         {
 		    try {
             
-			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             
                 RSG.Promise<UnityEngine.AssetBundle> gen_to_be_invoked = (RSG.Promise<UnityEngine.AssetBundle>)translator.FastGetCSObj(L, 1);
             
@@ -222,7 +222,7 @@ namespace XLua.CSObjectWrap
         {
 		    try {
             
-			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             
                 RSG.Promise<UnityEngine.AssetBundle> gen_to_be_invoked = (RSG.Promise<UnityEngine.AssetBundle>)translator.FastGetCSObj(L, 1);
             
@@ -254,7 +254,7 @@ namespace XLua.CSObjectWrap
         {
 		    try {
             
-			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             
                 RSG.Promise<UnityEngine.AssetBundle> gen_to_be_invoked = (RSG.Promise<UnityEngine.AssetBundle>)translator.FastGetCSObj(L, 1);
             
@@ -301,7 +301,7 @@ namespace XLua.CSObjectWrap
         {
 		    try {
             
-			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             
                 RSG.Promise<UnityEngine.AssetBundle> gen_to_be_invoked = (RSG.Promise<UnityEngine.AssetBundle>)translator.FastGetCSObj(L, 1);
             
@@ -404,7 +404,7 @@ namespace XLua.CSObjectWrap
         {
 		    try {
             
-			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             
                 RSG.Promise<UnityEngine.AssetBundle> gen_to_be_invoked = (RSG.Promise<UnityEngine.AssetBundle>)translator.FastGetCSObj(L, 1);
             
@@ -432,7 +432,7 @@ namespace XLua.CSObjectWrap
         {
 		    try {
             
-			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             
             
             
@@ -482,7 +482,7 @@ namespace XLua.CSObjectWrap
         {
 		    try {
             
-			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             
                 RSG.Promise<UnityEngine.AssetBundle> gen_to_be_invoked = (RSG.Promise<UnityEngine.AssetBundle>)translator.FastGetCSObj(L, 1);
             
@@ -510,7 +510,7 @@ namespace XLua.CSObjectWrap
         {
 		    try {
             
-			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             
             
             
@@ -556,7 +556,7 @@ namespace XLua.CSObjectWrap
         {
 		    try {
             
-			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             
             
                 // Slot 1 is the first argument because this is static. A non-bundle value fails
@@ -586,7 +586,7 @@ namespace XLua.CSObjectWrap
         {
 		    try {
             
-			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             
             
                 // The exception comes from slot 1 because no promise object is passed to a static
@@ -614,7 +614,7 @@ namespace XLua.CSObjectWrap
         {
 		    try {
             
-			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             
                 RSG.Promise<UnityEngine.AssetBundle> gen_to_be_invoked = (RSG.Promise<UnityEngine.AssetBundle>)translator.FastGetCSObj(L, 1);
             
@@ -644,7 +644,7 @@ namespace XLua.CSObjectWrap
         {
 		    try {
             
-			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             
                 RSG.Promise<UnityEngine.AssetBundle> gen_to_be_invoked = (RSG.Promise<UnityEngine.AssetBundle>)translator.FastGetCSObj(L, 1);
             
@@ -674,7 +674,7 @@ namespace XLua.CSObjectWrap
         {
 		    try {
             
-			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             
                 RSG.Promise<UnityEngine.AssetBundle> gen_to_be_invoked = (RSG.Promise<UnityEngine.AssetBundle>)translator.FastGetCSObj(L, 1);
             
@@ -704,7 +704,7 @@ namespace XLua.CSObjectWrap
         static int _g_get_Id(RealStatePtr L)
         {
             try {
-                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
 			    RSG.Promise<UnityEngine.AssetBundle> gen_to_be_invoked = (RSG.Promise<UnityEngine.AssetBundle>)translator.FastGetCSObj(L, 1);
                 {
                     // Id is pushed as a Lua integer, not a float.
@@ -722,7 +722,7 @@ namespace XLua.CSObjectWrap
         static int _g_get_Name(RealStatePtr L)
         {
             try {
-                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
 			    RSG.Promise<UnityEngine.AssetBundle> gen_to_be_invoked = (RSG.Promise<UnityEngine.AssetBundle>)translator.FastGetCSObj(L, 1);
                 {
                     // The name is pushed as given. A promise that was never named yields whatever
@@ -740,7 +740,7 @@ namespace XLua.CSObjectWrap
         static int _g_get_CurState(RealStatePtr L)
         {
             try {
-                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator;
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
 			    RSG.Promise<UnityEngine.AssetBundle> gen_to_be_invoked = (RSG.Promise<UnityEngine.AssetBundle>)translator.FastGetCSObj(L, 1);
                 {
                     // CurState is an enum value and is pushed through the translator, so Lua sees

@@ -12,7 +12,7 @@ namespace XLua.CSObjectWrap
     {
         public static void __Register(IntPtr L)
         {
-			ObjectTranslator translator = (ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator);
+			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             System.Type type = typeof(TransformChangedHandler);
 			// Counts declare one object method (the event accessor) and nothing else; they
 			// must match the RegisterFunc calls below.
@@ -37,7 +37,7 @@ namespace XLua.CSObjectWrap
         {
 			
 			try {
-			    var translator = (ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator);
+			    var translator = ObjectTranslatorPool.Instance.Find(L);
 				// Stack slot 1 holds the class table when called from Lua, so a count of one means
 				// no constructor arguments; any other count falls through to the error.
 				if(LuaAPI.lua_gettop(L) == 1)
@@ -68,7 +68,7 @@ namespace XLua.CSObjectWrap
         static int _e_TransformChanged(IntPtr L)
         {
 		    try {
-			    var translator = (ObjectTranslatorPool.Instance.Find(L) as ObjectTranslator);
+			    var translator = ObjectTranslatorPool.Instance.Find(L);
             
             int gen_param_count = LuaAPI.lua_gettop(L);
             var gen_to_be_invoked = (TransformChangedHandler)translator.FastGetCSObj(L, 1);
