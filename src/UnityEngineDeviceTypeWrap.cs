@@ -24,13 +24,13 @@ namespace XLua.CSObjectWrap
 		    // The 5 equals four named values plus __CastFrom. Update it whenever a value is added
 		    // or removed.
 		    Utils.BeginClassRegister(type, L, null, 5, 0, 0);
-		    // The -4 indexes the class table left on the stack by BeginClassRegister, and is valid
-		    // only until EndClassRegister.
-		    Utils.RegisterObject(L, translator, -4, "Unknown", UnityEngine.DeviceType.Unknown);
-		    Utils.RegisterObject(L, translator, -4, "Handheld", UnityEngine.DeviceType.Handheld);
-		    Utils.RegisterObject(L, translator, -4, "Console", UnityEngine.DeviceType.Console);
-		    Utils.RegisterObject(L, translator, -4, "Desktop", UnityEngine.DeviceType.Desktop);
-            Utils.RegisterFunc(L, -4, "__CastFrom", __CastFrom);
+		    // CLS_GLOBAL_IDX indexes the class table left on the stack by BeginClassRegister, and is
+		    // valid only until EndClassRegister.
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "Unknown", UnityEngine.DeviceType.Unknown);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "Handheld", UnityEngine.DeviceType.Handheld);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "Console", UnityEngine.DeviceType.Console);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "Desktop", UnityEngine.DeviceType.Desktop);
+            Utils.RegisterFunc(L, Utils.CLS_GLOBAL_IDX, "__CastFrom", __CastFrom);
             
 			Utils.EndClassRegister(type, L, translator);
         }

@@ -26,12 +26,12 @@ namespace XLua.CSObjectWrap
 		    // The 4 equals three named values plus __CastFrom. Keep it in step with the
 		    // registrations below.
 		    Utils.BeginClassRegister(type, L, null, 4, 0, 0);
-		    // The -4 reaches the class table only while it is still on the stack, between
+		    // CLS_GLOBAL_IDX reaches the class table only while it is still on the stack, between
 		    // BeginClassRegister and EndClassRegister.
-		    Utils.RegisterObject(L, translator, -4, "Camera", UnityEngine.MotionVectorGenerationMode.Camera);
-		    Utils.RegisterObject(L, translator, -4, "Object", UnityEngine.MotionVectorGenerationMode.Object);
-		    Utils.RegisterObject(L, translator, -4, "ForceNoMotion", UnityEngine.MotionVectorGenerationMode.ForceNoMotion);
-            Utils.RegisterFunc(L, -4, "__CastFrom", __CastFrom);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "Camera", UnityEngine.MotionVectorGenerationMode.Camera);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "Object", UnityEngine.MotionVectorGenerationMode.Object);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "ForceNoMotion", UnityEngine.MotionVectorGenerationMode.ForceNoMotion);
+            Utils.RegisterFunc(L, Utils.CLS_GLOBAL_IDX, "__CastFrom", __CastFrom);
             
 			Utils.EndClassRegister(type, L, translator);
         }

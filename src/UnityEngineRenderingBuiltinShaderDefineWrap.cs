@@ -36,44 +36,44 @@ namespace XLua.CSObjectWrap
 		    // The 29 equals the entries registered below: 28 named values plus __CastFrom. Adding
 		    // or removing a value or function should change this count with it.
 		    Utils.BeginClassRegister(type, L, null, 29, 0, 0);
-		    // The -4 is a stack-relative index that reaches the class table while
+		    // CLS_GLOBAL_IDX is a stack-relative index that reaches the class table while
 		    // BeginClassRegister's pushes are still on the stack. It holds only between Begin and
-		    // EndClassRegister, and anything else pushed in between would make -4 point at the
+		    // EndClassRegister, and anything else pushed in between would make it point at the
 		    // wrong slot.
-		    Utils.RegisterObject(L, translator, -4, "UNITY_NO_DXT5nm", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_NO_DXT5nm);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_NO_RGBM", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_NO_RGBM);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_USE_NATIVE_HDR", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_USE_NATIVE_HDR);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_ENABLE_REFLECTION_BUFFERS", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_ENABLE_REFLECTION_BUFFERS);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_FRAMEBUFFER_FETCH_AVAILABLE", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_FRAMEBUFFER_FETCH_AVAILABLE);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_ENABLE_NATIVE_SHADOW_LOOKUPS", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_ENABLE_NATIVE_SHADOW_LOOKUPS);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_METAL_SHADOWS_USE_POINT_FILTERING", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_METAL_SHADOWS_USE_POINT_FILTERING);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_NO_CUBEMAP_ARRAY", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_NO_CUBEMAP_ARRAY);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_NO_SCREENSPACE_SHADOWS", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_NO_SCREENSPACE_SHADOWS);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_USE_DITHER_MASK_FOR_ALPHABLENDED_SHADOWS", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_USE_DITHER_MASK_FOR_ALPHABLENDED_SHADOWS);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_PBS_USE_BRDF1", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_PBS_USE_BRDF1);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_PBS_USE_BRDF2", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_PBS_USE_BRDF2);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_PBS_USE_BRDF3", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_PBS_USE_BRDF3);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_NO_FULL_STANDARD_SHADER", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_NO_FULL_STANDARD_SHADER);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_SPECCUBE_BOX_PROJECTION", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_SPECCUBE_BOX_PROJECTION);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_SPECCUBE_BLENDING", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_SPECCUBE_BLENDING);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_ENABLE_DETAIL_NORMALMAP", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_ENABLE_DETAIL_NORMALMAP);
-		    Utils.RegisterObject(L, translator, -4, "SHADER_API_MOBILE", UnityEngine.Rendering.BuiltinShaderDefine.SHADER_API_MOBILE);
-		    Utils.RegisterObject(L, translator, -4, "SHADER_API_DESKTOP", UnityEngine.Rendering.BuiltinShaderDefine.SHADER_API_DESKTOP);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_HARDWARE_TIER1", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_HARDWARE_TIER1);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_HARDWARE_TIER2", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_HARDWARE_TIER2);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_HARDWARE_TIER3", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_HARDWARE_TIER3);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_COLORSPACE_GAMMA", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_COLORSPACE_GAMMA);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_LIGHT_PROBE_PROXY_VOLUME", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_LIGHT_PROBE_PROXY_VOLUME);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_HALF_PRECISION_FRAGMENT_SHADER_REGISTERS", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_HALF_PRECISION_FRAGMENT_SHADER_REGISTERS);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_LIGHTMAP_DLDR_ENCODING", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_LIGHTMAP_DLDR_ENCODING);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_LIGHTMAP_RGBM_ENCODING", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_LIGHTMAP_RGBM_ENCODING);
-		    Utils.RegisterObject(L, translator, -4, "UNITY_LIGHTMAP_FULL_HDR", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_LIGHTMAP_FULL_HDR);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_NO_DXT5nm", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_NO_DXT5nm);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_NO_RGBM", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_NO_RGBM);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_USE_NATIVE_HDR", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_USE_NATIVE_HDR);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_ENABLE_REFLECTION_BUFFERS", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_ENABLE_REFLECTION_BUFFERS);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_FRAMEBUFFER_FETCH_AVAILABLE", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_FRAMEBUFFER_FETCH_AVAILABLE);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_ENABLE_NATIVE_SHADOW_LOOKUPS", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_ENABLE_NATIVE_SHADOW_LOOKUPS);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_METAL_SHADOWS_USE_POINT_FILTERING", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_METAL_SHADOWS_USE_POINT_FILTERING);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_NO_CUBEMAP_ARRAY", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_NO_CUBEMAP_ARRAY);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_NO_SCREENSPACE_SHADOWS", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_NO_SCREENSPACE_SHADOWS);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_USE_DITHER_MASK_FOR_ALPHABLENDED_SHADOWS", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_USE_DITHER_MASK_FOR_ALPHABLENDED_SHADOWS);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_PBS_USE_BRDF1", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_PBS_USE_BRDF1);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_PBS_USE_BRDF2", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_PBS_USE_BRDF2);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_PBS_USE_BRDF3", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_PBS_USE_BRDF3);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_NO_FULL_STANDARD_SHADER", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_NO_FULL_STANDARD_SHADER);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_SPECCUBE_BOX_PROJECTION", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_SPECCUBE_BOX_PROJECTION);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_SPECCUBE_BLENDING", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_SPECCUBE_BLENDING);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_ENABLE_DETAIL_NORMALMAP", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_ENABLE_DETAIL_NORMALMAP);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "SHADER_API_MOBILE", UnityEngine.Rendering.BuiltinShaderDefine.SHADER_API_MOBILE);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "SHADER_API_DESKTOP", UnityEngine.Rendering.BuiltinShaderDefine.SHADER_API_DESKTOP);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_HARDWARE_TIER1", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_HARDWARE_TIER1);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_HARDWARE_TIER2", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_HARDWARE_TIER2);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_HARDWARE_TIER3", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_HARDWARE_TIER3);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_COLORSPACE_GAMMA", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_COLORSPACE_GAMMA);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_LIGHT_PROBE_PROXY_VOLUME", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_LIGHT_PROBE_PROXY_VOLUME);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_HALF_PRECISION_FRAGMENT_SHADER_REGISTERS", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_HALF_PRECISION_FRAGMENT_SHADER_REGISTERS);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_LIGHTMAP_DLDR_ENCODING", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_LIGHTMAP_DLDR_ENCODING);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_LIGHTMAP_RGBM_ENCODING", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_LIGHTMAP_RGBM_ENCODING);
+		    Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UNITY_LIGHTMAP_FULL_HDR", UnityEngine.Rendering.BuiltinShaderDefine.UNITY_LIGHTMAP_FULL_HDR);
             // Registered into the same class table as the values. This lets Lua turn a raw number
             // or a name into a typed enum value.
-            Utils.RegisterFunc(L, -4, "__CastFrom", __CastFrom);
+            Utils.RegisterFunc(L, Utils.CLS_GLOBAL_IDX, "__CastFrom", __CastFrom);
             
 			// Pops what BeginClassRegister left on the stack. Every registration must come before
-			// this call, because the -4 index no longer refers to the class table afterwards.
+			// this call, because CLS_GLOBAL_IDX no longer refers to the class table afterwards.
 			Utils.EndClassRegister(type, L, translator);
         }
 		
